@@ -1,0 +1,32 @@
+using System;
+
+#nullable disable
+
+namespace LanleLor.Models
+{
+    public partial class RestaurantTable
+    {
+        /// <summary>
+        /// Same fields as Restaurantsection plus Pic.
+        /// </summary>
+        public long Id { get; set; }
+        public DateTime? DateCreate { get; set; }
+        public Guid? UserCreate { get; set; }
+        public Guid Guid { get; set; }
+        public Guid? GroupGuid { get; set; }
+        public string CardNo { get; set; }
+        public string NameA { get; set; }
+        public string NameL { get; set; }
+        public string Note { get; set; }
+        /// <summary>
+        /// IsDelete is nullable, so a filter must handle null as well as true and false.
+        /// </summary>
+        public bool? IsDelete { get; set; }
+        public DateTime? DateDelete { get; set; }
+        public Guid? UserDelete { get; set; }
+        public string Pic { get; set; }
+        public bool IsSend { get; set; }
+        public DateTime? UpdateAt { get; set; }
+        public DateTime? SendAt { get; set; }
+    }
+}

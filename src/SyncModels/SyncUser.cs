@@ -1,0 +1,128 @@
+using Microsoft.EntityFrameworkCore;
+using LanleLor.Models;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+namespace LanleLor.SyncModels
+{
+    /// <summary>
+    /// Uploads User rows that are neither deleted nor sent to the server, matching rows by Guid.
+    /// </summary>
+    public class SyncUser : ModelsSync
+    {
+        public override Guid branchGuid { get; set; }
+        public override string stutus { get; set; }
+        Ods1Context Ods1Context;
+        Ods1ContextS Ods1ContextTo;
+        List<User> List_;
+
+        /// <summary>
+        /// True if nothing is pending or at least one row went up; false if none did. For example,
+        /// 6 loaded and 0 sent gives false and the status "0 of 6".
+        /// </summary>
+        public async Task<bool> StartSync()
+        {
+            Ods1Context = new Ods1Context(from);
+            try
+            {
+                countUp = await loadeAccLocal();
+                if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
+                
+                await UploadData();
+                if (countSuc > 0)
+                { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
+                stutus = $" تم رفع {countSuc} من {countUp}"; 
+                return false;
+            }
+            catch { throw; }
+        }
+        
+        /// <summary>
+        /// Sync users based on their branch id
+        /// </summary>
+        /// <returns></returns>
+        public async Task<bool> StartSync2()
+        {
+            Ods1Context = new Ods1Context(from);
+            try
+            {
+                countUp = await loadeAccLocal2();
+                if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
+                
+                // Both entry points fill the same List_ and share UploadData, so the list loaded
+                // last decides what is sent.
+                await UploadData();
+                if (countSuc > 0)
+                { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
+                stutus = $" تم رفع {countSuc} من {countUp}"; 
+                return false;
+            }
+            catch { throw; }
+        }
+        private async Task<int> loadeAccLocal()
+        {
+            List_ = new List<User>();
+            List_.Clear();
+            List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
+            return List_.Count;
+
+        }
+        private async Task<int> loadeAccLocal2()
+        {
+            List_ = new List<User>();
+            List_.Clear();
+            // Filters on the inherited BranchId, not on branchGuid.
+            List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false && x.BranchId == this.BranchId).OrderBy(x => x.Id).ToListAsync();
+            return List_.Count;
+
+        }
+        private async Task<int> UploadData()
+        {
+            try
+            {
+                foreach (var item in List_)
+                { 
+                    using (Ods1ContextTo = new Ods1ContextS(to))
+                    {
+                        var item2 = Ods1ContextTo.Users.SingleOrDefault(x => x.Guid == item.Guid);
+                        if (item2 == null)
+                        {
+                            await Ods1ContextTo.Users.AddAsync(item);
+                            // Set before the server save, so the server copy is also stored with
+                            // IsSend true.
+                            item.IsSend = true;
+                            countSuc++;
+                            await Ods1ContextTo.SaveChangesAsync();
+                        }
+                        else
+                        {
+                            // A user already on the server is marked sent only when Equals holds.
+                            // Otherwise it stays unsent and is loaded again on the next run.
+                            if (Equals(item, item2))//if exist and same
+                            {
+                                item.IsSend = true;
+                                countSuc++; 
+                            }
+                        }
+                    }
+                };
+                 
+                
+                // The local save runs only after the loop. If any server call throws, the catch
+                // returns 0 first, so no IsSend flag from this run is saved locally.
+                if (countSuc > 0)
+                {
+                    using (Ods1Context)
+                    {
+                        await Ods1Context.SaveChangesAsync();
+                    }
+                }
+                return countSuc;
+            }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); return 0; }
+        }
+    }
+}
