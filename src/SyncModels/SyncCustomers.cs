@@ -1,6 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using LanleLor.Models;
-using LanleLor.Models.Scripts;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,0 +1,5 @@
+namespace LanleLor.Models;
+
+public class ViewSalesRep
+{
+}
