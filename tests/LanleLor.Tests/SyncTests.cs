@@ -65,8 +65,8 @@ public class SyncTests
         }
     }
 
-    static Task ForEntity(string test, Type entity, Type syncer)
-        => (Task)typeof(SyncTests).GetMethod(test, BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(entity).Invoke(null, new object[] { syncer });
+    static Task ForEntity(string test, Type entity, params object[] args)
+        => (Task)typeof(SyncTests).GetMethod(test, BindingFlags.NonPublic | BindingFlags.Static).MakeGenericMethod(entity).Invoke(null, args);
 
     static ModelsSync New(Type syncer) => (ModelsSync)Activator.CreateInstance(syncer);
 
@@ -83,18 +83,21 @@ public class SyncTests
     }
 
     [Theory, MemberData(nameof(Uploaders))]
-    public Task EachUploaderMovesUnsentRowsToTheServerAndMarksThemSent(Type syncer, Type entity) => ForEntity(nameof(Upload), entity, syncer);
+    public Task EachUploaderMovesUnsentRowsToTheServerAndMarksThemSent(Type syncer, Type entity) => ForEntity(nameof(Upload), entity, syncer, false);
 
-    static async Task Upload<T>(Type syncer) where T : class, new()
+    /// <summary>One local row goes up, or is only counted when the server already holds it.</summary>
+    static async Task Upload<T>(Type syncer, bool alreadyOnServer) where T : class, new()
     {
         using var db = new Databases();
         ODS1init.initConnectionLocal(db.Local);
         var row = Row<T>();
         Seed(db.Local, row);
+        if (alreadyOnServer) Seed(db.Server, row);
         var sync = New(syncer);
 
         Assert.True(await db.Run(sync));
 
+        Assert.Equal(1, sync.countSuc);
         Assert.Equal(" تم رفع 1 من 1", sync.stutus);
         Assert.Equal(Get(row, "Id"), Get(Assert.Single(Rows<T>(db.Server)), "Id"));
         Assert.True((bool)Get(Assert.Single(Rows<T>(db.Local)), "IsSend"));
@@ -129,23 +132,7 @@ public class SyncTests
     }
 
     [Theory, MemberData(nameof(Uploaders))]
-    public Task ARowTheServerHoldsIsCountedAndMarkedSentNotInsertedAgain(Type syncer, Type entity) => ForEntity(nameof(AlreadyOnServer), entity, syncer);
-
-    static async Task AlreadyOnServer<T>(Type syncer) where T : class, new()
-    {
-        using var db = new Databases();
-        ODS1init.initConnectionLocal(db.Local);
-        var row = Row<T>();
-        Seed(db.Local, row);
-        Seed(db.Server, row);
-        var sync = New(syncer);
-
-        Assert.True(await db.Run(sync));
-
-        Assert.Equal(1, sync.countSuc);
-        Assert.Single(Rows<T>(db.Server));
-        Assert.True((bool)Get(Assert.Single(Rows<T>(db.Local)), "IsSend"));
-    }
+    public Task ARowTheServerHoldsIsCountedAndMarkedSentNotInsertedAgain(Type syncer, Type entity) => ForEntity(nameof(Upload), entity, syncer, true);
 
     [Theory, MemberData(nameof(DeleteFilters))]
     public Task DeletedRowsStayBehind(Type syncer, Type entity) => ForEntity(nameof(StayBehind), entity, syncer);
