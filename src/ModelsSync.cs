@@ -39,17 +39,18 @@ namespace LanleLor
 
 
         /// <summary>
-        /// Compares the names of the public static properties of T. Instance property values play
-        /// no part in the result.
+        /// Compares the values of the public instance properties of T, all but IsSend: the server
+        /// copy of a row this library sent holds IsSend true, while the local row being matched
+        /// is still unsent.
         /// </summary>
         public bool Equals<T>(T first, T second)
         {
             var iT = new List<T> { first };
             var sT = new List<T> { second };
-            PropertyInfo[] properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Static);
+            PropertyInfo[] properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
             foreach (PropertyInfo propertyInfo in properties)
             {
-                if (iT.Select(x => propertyInfo.Name).FirstOrDefault() != sT.Select(x => propertyInfo.Name).FirstOrDefault()) return false;
+                if (propertyInfo.Name != "IsSend" && !object.Equals(iT.Select(x => propertyInfo.GetValue(x)).FirstOrDefault(), sT.Select(x => propertyInfo.GetValue(x)).FirstOrDefault())) return false;
             }
             return true;
         }

@@ -230,10 +230,13 @@ public partial class LanrivexPlusDbContext : DbContext
 
     /// <summary>
     /// EF Core calls this every time a context instance is built, including instances created
-    /// through the options constructor. The provider and connection string set here therefore apply
-    /// to every instance, whichever constructor made it. Data Source "." is the default SQL Server
+    /// through the options constructor. The provider and connection string set here apply only
+    /// when the options do not already name a provider. Data Source "." is the default SQL Server
     /// instance on the local machine, and Encrypt=False leaves the connection unencrypted.
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
-        => optionsBuilder.UseSqlServer("Data Source=.;User Id=sa;Password=<PASSWORD>;Initial Catalog=LanrivexPlusDb;Encrypt=False");
+    {
+        if (!optionsBuilder.IsConfigured)
+            optionsBuilder.UseSqlServer("Data Source=.;User Id=sa;Password=<PASSWORD>;Initial Catalog=LanrivexPlusDb;Encrypt=False");
+    }
 }

@@ -7,7 +7,7 @@ public partial class Ods1ContextS : DbContext
     /// <summary>
     /// This is the connection string handed to UseSqlServer in OnConfiguring. Only the
     /// parameterless and string constructors assign it; the options constructor leaves it
-    /// unassigned.
+    /// unassigned, as its options carry their own connection.
     /// </summary>
     private string DbConnection;
     public Ods1ContextS()
@@ -25,8 +25,8 @@ public partial class Ods1ContextS : DbContext
         DbConnection = conn;
     }
     /// <summary>
-    /// Options such as those built by a DbContextOptionsBuilder go to the base class. OnConfiguring
-    /// still runs afterwards with a DbConnection this constructor never set.
+    /// Options such as those built by a DbContextOptionsBuilder go to the base class, and
+    /// OnConfiguring leaves a provider they configure as it is.
     /// </summary>
     public Ods1ContextS(DbContextOptions<Ods1ContextS> options)
         : base(options)
@@ -213,8 +213,9 @@ public partial class Ods1ContextS : DbContext
     /// </summary>
     protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
     {
-        // Whatever DbConnection holds is passed to the SQL Server provider as the connection
-        // string.
-        optionsBuilder.UseSqlServer(DbConnection);
+        // Unless the options already name a provider, DbConnection is passed to the SQL Server
+        // provider as the connection string.
+        if (!optionsBuilder.IsConfigured)
+            optionsBuilder.UseSqlServer(DbConnection);
     }
 }

@@ -40,9 +40,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                // The count is ignored here; the decision below is made on countSuc instead.
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -56,6 +54,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
               
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -74,8 +76,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم مزامنة {countSuc} من {countUp}";
                     return true;
@@ -89,6 +90,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
               
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -140,8 +145,8 @@ namespace LanleLor.SyncModels
                             // The flag is set on the entity that the local context tracks. It
                             // reaches the local database only when the save after the loop runs.
                             e.IsSend = true;
-                            countSuc++;
                            await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else
@@ -175,7 +180,7 @@ namespace LanleLor.SyncModels
             {
 
                 // Errors are shown to the user and swallowed, so StartSync sees 0 and returns
-                // false unless earlier runs left countSuc above 0.
+                // false.
                 System.Windows.Forms.MessageBox.Show(e.Message);
                 return 0;
             }

@@ -30,8 +30,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -45,6 +44,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         void loadeAccLocal()
@@ -76,8 +79,8 @@ namespace LanleLor.SyncModels
                             // The flag reaches the local database only through the local save
                             // after the loop.
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }

@@ -31,8 +31,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -46,6 +45,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         void loadeAccLocal()
@@ -78,8 +81,8 @@ namespace LanleLor.SyncModels
                             // The flag is saved locally only after the loop, and only when
                             // countSuc is above 0.
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }
@@ -111,8 +114,7 @@ namespace LanleLor.SyncModels
             catch (Exception e)
             {
 
-                // The message is shown and 0 is returned, so the run reports false unless earlier
-                // counts carry over.
+                // The message is shown and 0 is returned, so the run reports false.
                 System.Windows.Forms.MessageBox.Show(e.Message);
                 return 0;
             }

@@ -30,8 +30,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -45,6 +44,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         void loadeAccLocal()
@@ -76,8 +79,8 @@ namespace LanleLor.SyncModels
                            await Ods1ContextTo.Branchs.AddAsync(e);
                             // This change is written locally only by the save after the loop.
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }
@@ -107,8 +110,7 @@ namespace LanleLor.SyncModels
             catch (Exception e)
             {
 
-                // The message is shown and 0 is returned, so the run reports false unless earlier
-                // counts carry over.
+                // The message is shown and 0 is returned, so the run reports false.
                 System.Windows.Forms.MessageBox.Show(e.Message);
                 return 0;
             }

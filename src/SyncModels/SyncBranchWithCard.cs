@@ -32,8 +32,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -47,6 +46,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -65,8 +68,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -80,6 +82,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -124,8 +130,8 @@ namespace LanleLor.SyncModels
                             // The flag reaches the local database only through the local save
                             // after the loop.
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }
@@ -156,7 +162,7 @@ namespace LanleLor.SyncModels
             catch (Exception e)
             {
 
-                // The message is shown and 0 is returned, so countSuc alone decides the result.
+                // The message is shown and 0 is returned, so the run reports false.
                 System.Windows.Forms.MessageBox.Show(e.Message);
                 return 0;
             }

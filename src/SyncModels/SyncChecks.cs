@@ -31,8 +31,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -46,6 +45,10 @@ namespace LanleLor.SyncModels
             {
                 throw;
 
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         void loadeAccLocal()
@@ -80,8 +83,8 @@ namespace LanleLor.SyncModels
                             await Ods1ContextTo.Checks.AddAsync(e);
                             // The flag is persisted only by the local save after the loop.
                             e.IsSend = true;
-                            countSuc++;
                           await  Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }
@@ -112,7 +115,7 @@ namespace LanleLor.SyncModels
             catch (Exception e)
             {
 
-                // The message is shown and 0 is returned, so the result depends only on countSuc.
+                // The message is shown and 0 is returned, so the run reports false.
                 System.Windows.Forms.MessageBox.Show(e.Message);
                 return 0;
             }

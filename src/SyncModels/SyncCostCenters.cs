@@ -45,9 +45,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     // The status reports uploaded records against the number loaded, for example 3
@@ -62,6 +60,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -91,7 +93,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -104,9 +106,9 @@ namespace LanleLor.SyncModels
                             // The flag is set on the entity tracked by the local context, so it is
                             // written by the local save below, not by the server save.
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -123,7 +125,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // The local save persists the IsSend flags. It runs only when something was
                 // counted, and the using disposes the local context afterwards.
                 if (countSuc > 0)

@@ -42,9 +42,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     stutus = $" تم رفع {countSuc} من {countUp}";
@@ -57,6 +55,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -79,9 +81,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData2();
-
-                if (countSuc > 0)
+                if (await UploadData2() > 0)
                 {
 
                     stutus = $" تم مزامنه {countSuc} من {countUp}";
@@ -93,6 +93,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -139,7 +143,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -152,8 +156,8 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Customers.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
 
                         }
@@ -172,7 +176,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 if (countSuc > 0)
                 {
                     using (Ods1Context)
@@ -195,7 +199,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -206,13 +210,12 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Customers.AddAsync(e);
 
-                            countSuc++;
-                            // The card row is looked up by the customer's account Guid in the
-                            // local database.
-                            var bwc = Ods1Context.BranchWithCards.SingleOrDefault(x => x.GuidCard == e.GuidAccount);
+                            // The card row is looked up by the customer's account Guid and this
+                            // branch in the local database.
+                            var bwc = Ods1Context.BranchWithCards.SingleOrDefault(x => x.GuidCard == e.GuidAccount && x.GuidBranch == branchGuid);
                             if (bwc != null)
                             {
-                                var bw = Ods1ContextTo.BranchWithCards.SingleOrDefault(x => x.GuidCard == e.GuidAccount);
+                                var bw = Ods1ContextTo.BranchWithCards.SingleOrDefault(x => x.GuidCard == e.GuidAccount && x.GuidBranch == branchGuid);
                                 if (bw == null)
                                 {
                                  // The local tracked entity is added to the server context, so its
@@ -237,6 +240,7 @@ namespace LanleLor.SyncModels
                             // One save writes the customer, the card and the account to the server
                             // together.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -245,7 +249,7 @@ namespace LanleLor.SyncModels
                             {
                                 // When the customer already exists on the server, only the local
                                 // card row is marked as sent.
-                                var cc = Ods1Context.BranchWithCards.SingleOrDefault(x => x.GuidCard == c.GuidAccount);
+                                var cc = Ods1Context.BranchWithCards.SingleOrDefault(x => x.GuidCard == c.GuidAccount && x.GuidBranch == branchGuid);
                                 cc.IsSend = true;
                                 countSuc++;
 
@@ -254,7 +258,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 if (countSuc > 0)
                 {
                     using (Ods1Context)

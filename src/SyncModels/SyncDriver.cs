@@ -43,9 +43,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     stutus = $" تم رفع {countSuc} من {countUp}";
@@ -58,6 +56,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -82,7 +84,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -97,9 +99,9 @@ namespace LanleLor.SyncModels
                             // The local tracked entity is flagged. The flag becomes persistent
                             // only through the local save below.
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -116,7 +118,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // The flags are written locally only if something counted, and the local context
                 // is disposed afterwards.
                 if (countSuc > 0)

@@ -44,9 +44,8 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
 
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -58,6 +57,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -83,7 +86,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                AccList.ForEach(async e =>
+                foreach (var e in AccList)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -94,9 +97,9 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Expenses.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -113,7 +116,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // Persists the IsSend flags to the local database only when at least one record
                 // counted, then disposes the local context.
                 if (countSuc > 0)

@@ -42,9 +42,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     stutus = $" تم رفع {countSuc} من {countUp}";
@@ -60,6 +58,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -85,7 +87,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -99,9 +101,9 @@ namespace LanleLor.SyncModels
                             // The flag is set on the tracked local entity and written by the local
                             // save after the loop.
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -117,7 +119,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // The local save runs only when something counted, and the local context is
                 // disposed afterwards.
                 if (countSuc > 0)

@@ -43,9 +43,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     stutus = $" تم رفع {countSuc} من {countUp}";
@@ -58,6 +56,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -81,7 +83,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -94,9 +96,9 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.GroupUsers.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -113,7 +115,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // Flags are written locally only if something counted, and the local context is
                 // disposed afterwards.
                 if (countSuc > 0)

@@ -42,9 +42,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
 
                     stutus = $" تم رفع {countSuc} من {countUp}";
@@ -59,6 +57,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -85,7 +87,7 @@ namespace LanleLor.SyncModels
         {
             try
             {
-                List_.ForEach(async e =>
+                foreach (var e in List_)
                 {
                     using (Ods1ContextTo = new Ods1ContextS(to))
                     {
@@ -97,9 +99,9 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Incomes.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
 
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
@@ -116,7 +118,7 @@ namespace LanleLor.SyncModels
                         }
                     }
 
-                });
+                }
                 // Flags are persisted locally only when something counted, and the local context
                 // is disposed afterwards.
                 if (countSuc > 0)

@@ -35,8 +35,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -53,6 +52,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -81,10 +84,10 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.InvExpenses.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // Each new row is saved on its own server context, so rows already
                             // inserted stay on the server if a later one fails.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                             continue;
                         }
                         else if (Equals(e, t))

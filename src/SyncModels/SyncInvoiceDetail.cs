@@ -33,8 +33,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -51,6 +50,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -79,10 +82,10 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.InvoiceDetails.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // Each line is committed separately, and earlier lines stay on the
                             // server if a later one throws.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                             continue;
                         }
                         else if (Equals(e, t))

@@ -32,8 +32,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -50,6 +49,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -77,10 +80,10 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Items.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // Each item is committed alone, so a later failure does not undo
                             // earlier inserts.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                             continue;
                         }
                         else if (Equals(e, t))

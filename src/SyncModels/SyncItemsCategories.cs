@@ -33,8 +33,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -51,6 +50,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -79,10 +82,10 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.ItemsCategories.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // Each category is saved separately, so rows before a failure remain
                             // on the server.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                             continue;
                         }
                         else if (Equals(e, t))

@@ -33,8 +33,7 @@ namespace LanleLor.SyncModels
                     return true;
                 }
 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -51,6 +50,10 @@ namespace LanleLor.SyncModels
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
 
         }
@@ -80,10 +83,10 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.Journalentries.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // One commit per entry, so a later failure leaves earlier entries on
                             // the server.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                             continue;
                         }
                         else if (Equals(e, t))

@@ -38,10 +38,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                // The count returned here is unused; the result is read from countSuc, which
-                // UploadData increments.
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -56,6 +53,10 @@ namespace LanleLor.SyncModels
             {
 
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -93,10 +94,10 @@ namespace LanleLor.SyncModels
 
                             await Ods1ContextTo.JournalentryDetails.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // IsSend is set before this save, so the remote copy is stored already
                             // flagged as sent.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else if (this.Equals(e, biq))

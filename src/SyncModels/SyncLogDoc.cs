@@ -38,9 +38,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                // Success is judged from countSuc, not from the value UploadData returns.
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -55,6 +53,10 @@ namespace LanleLor.SyncModels
             {
 
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -90,9 +92,9 @@ namespace LanleLor.SyncModels
 
                             await Ods1ContextTo.LogDocs.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // The entity is saved remotely with IsSend already true.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else if (this.Equals(e, biq))

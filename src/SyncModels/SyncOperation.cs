@@ -38,8 +38,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -54,6 +53,10 @@ namespace LanleLor.SyncModels
             {
 
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -90,10 +93,10 @@ namespace LanleLor.SyncModels
 
                             await Ods1ContextTo.Operations.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // IsSend is true before this save, so the remote copy is stored as
                             // sent.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else if (this.Equals(e, biq))

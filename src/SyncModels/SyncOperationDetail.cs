@@ -37,8 +37,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -53,6 +52,10 @@ namespace LanleLor.SyncModels
             {
 
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -89,9 +92,9 @@ namespace LanleLor.SyncModels
 
                             await Ods1ContextTo.OperationDetails.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // The remote copy is saved with IsSend already true.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else if (this.Equals(e, biq))

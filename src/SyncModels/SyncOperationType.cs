@@ -36,8 +36,7 @@ namespace LanleLor.SyncModels
                     stutus = "لا يوجد سجل للمزامنة";
                     return true;
                 }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 {
                     stutus = $" تم رفع {countSuc} من {countUp}";
                     return true;
@@ -52,6 +51,10 @@ namespace LanleLor.SyncModels
             {
 
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
 
@@ -87,9 +90,9 @@ namespace LanleLor.SyncModels
 
                             await Ods1ContextTo.OperationTypes.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             // IsSend is set before this save, so the remote row is stored as sent.
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
 
                         }
                         else if (this.Equals(e, biq))

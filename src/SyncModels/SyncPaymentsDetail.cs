@@ -31,13 +31,16 @@ namespace LanleLor.SyncModels
                 Ods1Context = new Ods1Context(from);
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
-                await UploadData();
-                if (countSuc > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
+                if (await UploadData() > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 else { stutus = $" تم رفع {countSuc} من {countUp}"; return false; }
             }
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         private async Task<int> loadeAccLocal()
@@ -73,8 +76,8 @@ namespace LanleLor.SyncModels
                             // The flag is set on the locally tracked entity; it is only persisted
                             // by the local save after the loop.
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else if (Equals(e, q))
                         {

@@ -29,13 +29,16 @@ namespace LanleLor.SyncModels
                 Ods1Context = new Ods1Context(from);
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
-                await UploadData();
-                if (countSuc > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
+                if (await UploadData() > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 else { stutus = $" تم رفع {countSuc} من {countUp}"; return false; }
             }
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         private async Task<int> loadeAccLocal()
@@ -71,8 +74,8 @@ namespace LanleLor.SyncModels
                         {
                             await Ods1ContextTo.SeetSystems.AddAsync(e);
                             e.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else if (Equals(e, q))
                         {
@@ -82,8 +85,7 @@ namespace LanleLor.SyncModels
 
                     }
                 }
-                // When countSuc is zero nothing is saved locally and the context is left
-                // undisposed.
+                // When countSuc is zero nothing is saved locally; StartSync disposes the context.
                 if (countSuc > 0)
                 {
                     using (Ods1Context)

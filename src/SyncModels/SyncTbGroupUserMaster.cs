@@ -30,13 +30,16 @@ namespace LanleLor.SyncModels
                 Ods1Context = new Ods1Context(from);
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
-                await UploadData();
-                if (countSuc > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
+                if (await UploadData() > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 else { stutus = $" تم رفع {countSuc} من {countUp}"; return false; }
             }
             catch
             {
                 throw;
+            }
+            finally
+            {
+                Ods1Context.Dispose();
             }
         }
         private async Task<int> loadeAccLocal()
@@ -56,32 +59,29 @@ namespace LanleLor.SyncModels
             {
                 #region  Delete
 
-                // Deletes every remote row before any insert. If an insert then fails, the central
-                // table is left partly filled.
+                // Deletes every remote row before any insert. The delete and the inserts commit
+                // together, so if an insert fails the central table keeps the rows it had.
                 using (Ods1ContextTo = new Ods1ContextS(to))
+                using (var transaction = await Ods1ContextTo.Database.BeginTransactionAsync())
                 {
                     // Raw SQL runs immediately; the following SaveChangesAsync has no tracked
                     // changes to write.
                     await Ods1ContextTo.Database.ExecuteSqlRawAsync("DELETE FROM [dbo].[TB_GroupUser_Master]");
                     await Ods1ContextTo.SaveChangesAsync();
 
-                }
                 #endregion
 
                 #region  Insert
 
-                foreach (var e in List_)
-                {
-
-
-                 // Each row is inserted in its own context and save, so a failure stops the loop
-                 // after earlier rows have been committed.
-                 using (var contextTo = new Ods1ContextS(to))
-                 {
-                     await contextTo.TbGroupUserMasters.AddAsync(e);
-                     countSuc++;
-                     await contextTo.SaveChangesAsync();
-                 }
+                    foreach (var e in List_)
+                    {
+                        // Each row is inserted in its own save, so a failure stops the loop and
+                        // rolls back the delete and the rows before it.
+                        await Ods1ContextTo.TbGroupUserMasters.AddAsync(e);
+                        await Ods1ContextTo.SaveChangesAsync();
+                    }
+                    await transaction.CommitAsync();
+                    countSuc += List_.Count;
                 }
                 // If the local table is empty, StartSync returns before this method runs, so the
                 // remote rows are left untouched.

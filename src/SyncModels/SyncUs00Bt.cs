@@ -22,13 +22,13 @@ namespace LanleLor.SyncModels
             {
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 stutus = $" تم رفع {countSuc} من {countUp}";
                 return false;
             }
             catch { throw; }
+            finally { Ods1Context.Dispose(); }
         }
         Ods1Context Ods1Context;
         Ods1ContextS Ods1ContextTo;
@@ -46,25 +46,24 @@ namespace LanleLor.SyncModels
             try
             {
                 using (Ods1ContextTo = new Ods1ContextS(to))
+                using (var transaction = await Ods1ContextTo.Database.BeginTransactionAsync())
                 {
                     // Every server row is deleted first, so after a run the server holds only the
                     // rows loaded here.
                     await Ods1ContextTo.Database.ExecuteSqlRawAsync("DELETE FROM [dbo].[US00_BT]");
                     await Ods1ContextTo.SaveChangesAsync();
-                }
 
-                // An insert that throws ends the loop. Rows inserted before it stay, and 0 is
-                // returned.
-                foreach (var item in List_)
-                {
-                    using (var Ods1ContextTo2 = new Ods1ContextS(to))
+                    // An insert that throws ends the loop and rolls back the delete and the rows
+                    // inserted before it, so the server keeps its rows, and 0 is returned.
+                    foreach (var item in List_)
                     {
-                        await Ods1ContextTo2.Us00Bts.AddAsync(item);
+                        await Ods1ContextTo.Us00Bts.AddAsync(item);
                         // IsSend is never set and nothing is saved locally, so each run reloads
                         // and resends the same rows.
-                        countSuc++;
-                        await Ods1ContextTo2.SaveChangesAsync(); 
+                        await Ods1ContextTo.SaveChangesAsync(); 
                     }
+                    await transaction.CommitAsync();
+                    countSuc += List_.Count;
                 }
 
                 return countSuc;

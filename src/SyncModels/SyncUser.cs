@@ -30,13 +30,13 @@ namespace LanleLor.SyncModels
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 stutus = $" تم رفع {countSuc} من {countUp}"; 
                 return false;
             }
             catch { throw; }
+            finally { Ods1Context.Dispose(); }
         }
         
         /// <summary>
@@ -53,13 +53,13 @@ namespace LanleLor.SyncModels
                 
                 // Both entry points fill the same List_ and share UploadData, so the list loaded
                 // last decides what is sent.
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 stutus = $" تم رفع {countSuc} من {countUp}"; 
                 return false;
             }
             catch { throw; }
+            finally { Ods1Context.Dispose(); }
         }
         private async Task<int> loadeAccLocal()
         {
@@ -93,8 +93,8 @@ namespace LanleLor.SyncModels
                             // Set before the server save, so the server copy is also stored with
                             // IsSend true.
                             item.IsSend = true;
-                            countSuc++;
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {

@@ -30,13 +30,13 @@ namespace LanleLor.SyncModels
                 countUp = await loadeAccLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 
-                await UploadData();
-                if (countSuc > 0)
+                if (await UploadData() > 0)
                 { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 stutus = $" تم رفع {countSuc} من {countUp}"; 
                 return false;
             }
             catch { throw; }
+            finally { Ods1Context.Dispose(); }
         }
         private async Task<int> loadeAccLocal()
         {
@@ -61,9 +61,9 @@ namespace LanleLor.SyncModels
                             // Set before the server save, so the server copy is also stored with
                             // IsSend true.
                             item.IsSend = true;
-                            countSuc++;
                             
                             await Ods1ContextTo.SaveChangesAsync();
+                            countSuc++;
                         }
                         else
                         {
