@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using LanleLor.Models;
 using Microsoft.EntityFrameworkCore;
 
@@ -30,6 +31,29 @@ public sealed class Databases : IDisposable
     public string Server => $"Data Source={Path.Combine(dir, "server.db")}";
 
     public void Dispose() => Directory.Delete(dir, true);
+
+    /// <summary>
+    /// The tests run under an X server (xvfb-run), so a run's MessageBox opens a real box: a thread
+    /// of the tests clicks each one away, as the user does.
+    /// </summary>
+    static readonly HashSet<Form> Answered = new();
+
+    static Databases() => new Thread(() =>
+    {
+        while (true)
+        {
+            Thread.Sleep(50);
+            try
+            {
+                foreach (var box in Application.OpenForms.Cast<Form>().ToList().Where(box => box.IsHandleCreated && !Answered.Contains(box)))
+                {
+                    box.BeginInvoke(new Action(box.Close));
+                    Answered.Add(box);
+                }
+            }
+            catch (InvalidOperationException) { } // a box opened or closed while the list was read: read it again
+        }
+    }) { IsBackground = true }.Start();
 
     public static void Seed(string conn, params object[] rows)
     {

@@ -80,6 +80,12 @@ public class SyncTests
         using var server = new Ods1ContextS();
         Assert.Equal(db.Local, local.Database.GetDbConnection().ConnectionString);
         Assert.Equal(db.Server, server.Database.GetDbConnection().ConnectionString);
+
+        // A context given options, as dependency injection builds it, opens the options' connection.
+        var options = new DbContextOptionsBuilder<Ods1ContextS>();
+        options.UseSqlServer(db.Server);
+        using var injected = new Ods1ContextS(options.Options);
+        Assert.Equal(db.Server, injected.Database.GetDbConnection().ConnectionString);
     }
 
     [Theory, MemberData(nameof(Uploaders))]
@@ -133,6 +139,58 @@ public class SyncTests
 
     [Theory, MemberData(nameof(Uploaders))]
     public Task ARowTheServerHoldsIsCountedAndMarkedSentNotInsertedAgain(Type syncer, Type entity) => ForEntity(nameof(Upload), entity, syncer, true);
+
+    /// <summary>
+    /// The server holds another row under the local row's Id: the syncers that match by Guid fail
+    /// to insert and show the error, those that match by Id find values that differ. Either way
+    /// nothing is counted, the local row stays unsent and the run reports false.
+    /// </summary>
+    [Theory, MemberData(nameof(Uploaders))]
+    public Task AServerRowUnderTheSameIdWithOtherValuesLeavesTheRowUnsentAndTheRunFalse(Type syncer, Type entity) => ForEntity(nameof(Conflict), entity, syncer);
+
+    static async Task Conflict<T>(Type syncer) where T : class, new()
+    {
+        using var db = new Databases();
+        ODS1init.initConnectionLocal(db.Local);
+        Seed(db.Local, Row<T>());
+        var other = Row<T>();
+        typeof(T).GetProperty("UpdateAt").SetValue(other, new DateTime(2026, 1, 2));
+        Seed(db.Server, other);
+        var sync = New(syncer);
+
+        Assert.False(await db.Run(sync));
+
+        Assert.Equal(0, sync.countSuc);
+        Assert.False((bool)Get(Assert.Single(Rows<T>(db.Local)), "IsSend"));
+        Assert.Equal(new DateTime(2026, 1, 2), Get(Assert.Single(Rows<T>(db.Server)), "UpdateAt"));
+    }
+
+    [Fact]
+    public async Task ARunWhoseSaveFailsIsFalseAndTheNextRunMarksTheRowsThatWentUp()
+    {
+        using var db = new Databases();
+        var first = Row<Store>();
+        Seed(db.Local, first, Row<Store>());
+        var other = Row<Store>();
+        other.Id = 2;
+        Seed(db.Server, other);
+
+        Assert.False(await db.Run(new SyncStore()));
+
+        Assert.Equal(new[] { first.Guid, other.Guid }, Rows<Store>(db.Server).Select(r => r.Guid));
+        Assert.All(Rows<Store>(db.Local), r => Assert.False(r.IsSend));
+
+        // With the other row gone, the first row is found on the server, IsSend aside the same.
+        using (var server = new Ods1ContextS(db.Server))
+        {
+            server.Stores.Remove(server.Stores.Single(r => r.Id == 2));
+            server.SaveChanges();
+        }
+        var again = new SyncStore();
+        Assert.True(await db.Run(again));
+        Assert.Equal(" تم رفع 2 من 2", again.stutus);
+        Assert.All(Rows<Store>(db.Local), r => Assert.True(r.IsSend));
+    }
 
     [Theory, MemberData(nameof(DeleteFilters))]
     public Task DeletedRowsStayBehind(Type syncer, Type entity) => ForEntity(nameof(StayBehind), entity, syncer);
@@ -199,14 +257,18 @@ public class SyncTests
         var customer = Row<Customer>();
         customer.GuidAccount = account.Guid;
         customer.IsCustomerVender = 0;
-        Seed(db.Local, account, customer, new BranchWithCard { Guid = Guid.NewGuid(), GuidBranch = branch, GuidCard = account.Guid });
+        // The same card is linked to another branch too: only this branch's link goes up.
+        Seed(db.Local, account, customer, new BranchWithCard { Guid = Guid.NewGuid(), GuidBranch = branch, GuidCard = account.Guid },
+            new BranchWithCard { Guid = Guid.NewGuid(), GuidBranch = Guid.NewGuid(), GuidCard = account.Guid });
 
         Assert.True(await db.Run(new SyncCustomers { branchGuid = branch }, "StartSync2"));
 
         Assert.Equal(customer.Guid, Assert.Single(Rows<Customer>(db.Server)).Guid);
-        Assert.Equal(account.Guid, Assert.Single(Rows<BranchWithCard>(db.Server)).GuidCard);
+        var link = Assert.Single(Rows<BranchWithCard>(db.Server));
+        Assert.Equal(account.Guid, link.GuidCard);
+        Assert.Equal(branch, link.GuidBranch);
         Assert.Equal(account.Guid, Assert.Single(Rows<Account>(db.Server)).Guid);
-        Assert.True(Assert.Single(Rows<BranchWithCard>(db.Local)).IsSend);
+        Assert.Equal(new[] { true, false }, Rows<BranchWithCard>(db.Local).OrderBy(r => r.Id).Select(r => r.IsSend));
     }
 
     [Fact]
