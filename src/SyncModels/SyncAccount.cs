@@ -100,8 +100,6 @@ namespace LanleLor.SyncModels
 
         void loadeAccLocal2()
         {
-            AccList = new List<Account>();
-            AccList.Clear();
             // Collects the card Guids linked to this branch. An empty list means no accounts are
             // selected.
             List<Guid?> bWC = Ods1Context.BranchWithCards.Where(x => x.GuidBranch == branchGuid).Select(x => x.GuidCard).ToList();
@@ -112,8 +110,6 @@ namespace LanleLor.SyncModels
         }
         void loadeAccLocal()
         {
-            AccList = new List<Account>();
-            AccList.Clear();
             // Only rows that are not deleted and not yet sent are selected. Ordering by Id uploads
             // them in creation order.
             AccList = Ods1Context.Accounts.Where(x => x.IsDelete == 0 && x.IsSend == false)

@@ -52,8 +52,6 @@ namespace LanleLor.SyncModels
         }
         void loadeAccLocal()
         {
-            AccList = new List<Bank>();
-            AccList.Clear();
             // Only banks that are not deleted and not yet sent are selected, ordered by Id.
             AccList = Ods1Context.Banks.Where(x => x.IsDelete == false && x.IsSend == false)
                 .OrderBy(x => x.Id).ToList();

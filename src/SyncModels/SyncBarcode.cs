@@ -53,8 +53,6 @@ namespace LanleLor.SyncModels
         }
         void loadeAccLocal()
         {
-            AccList = new List<Barcode>();
-            AccList.Clear();
             // There is no delete filter here, so deleted barcodes are uploaded too.
             AccList = Ods1Context.Barcodes.Where(x => x.IsSend == false)
                 .OrderBy(x => x.Id).ToList();

@@ -52,8 +52,6 @@ namespace LanleLor.SyncModels
         }
         void loadeAccLocal()
         {
-            AccList = new List<Branch>();
-            AccList.Clear();
             // No delete filter is applied, so every unsent branch is selected in Id order.
             AccList = Ods1Context.Branchs.Where(x => x.IsSend == false)
                 .OrderBy(x => x.Id).ToList();

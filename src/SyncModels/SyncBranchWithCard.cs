@@ -91,8 +91,6 @@ namespace LanleLor.SyncModels
 
         void loadeAccLocal2()
         {
-            BranchWithCardList = new List<BranchWithCard>();
-            BranchWithCardList.Clear();
             // This query has no OrderBy, so the upload order follows whatever order the database
             // returns.
             BranchWithCardList = Ods1Context.BranchWithCards.Where(x => x.GuidBranch == branchGuid && x.IsSend == false).ToList();
@@ -102,9 +100,6 @@ namespace LanleLor.SyncModels
         void loadeAccLocal()
         {
            
-            BranchWithCardList = new List<BranchWithCard>();
-            BranchWithCardList.Clear();
-            BranchWithCardList = new List<BranchWithCard>();
             // All unsent links from every branch are selected, in Id order.
             BranchWithCardList = Ods1Context.BranchWithCards.Where(x=>x.IsSend==false)
                 .OrderBy(x => x.Id).ToList();

@@ -51,8 +51,6 @@ namespace LanleLor.SyncModels
         }
         void loadeAccLocal()
         {
-            List_ = new List<Cashinhand>();
-            List_.Clear();
             // Deleted cash boxes are left out, and the rest are ordered by Id.
             List_ = Ods1Context.Cashinhands.Where(x => x.IsDelete == false && x.IsSend == false)
                 .OrderBy(x => x.Id).ToList();

@@ -54,8 +54,6 @@ namespace LanleLor.SyncModels
         void loadeAccLocal()
         {
             Ods1Context = new Ods1Context(from);
-            List_ = new List<Check>();
-            List_.Clear();
             // Isdelete is compared with 0, not false, so its type differs from the flag on other
             // tables.
             List_ = Ods1Context.Checks.Where(x => x.Isdelete == 0 && x.IsSend == false)

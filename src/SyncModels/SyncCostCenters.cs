@@ -74,8 +74,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal()
         {
-            List_ = new();
-            List_.Clear();
             List_ = Ods1Context.CostCenters
                 .Where(x => x.IsDelete == false)
                 .Where(x => x.IsSend == false)

@@ -106,8 +106,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal()
         {
-            List_ = new();
-            List_.Clear();
             List_ = Ods1Context.Customers
                 .Where(x => x.IsDelete == false)
                 .Where(x => x.IsSend == false)
@@ -122,8 +120,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal2()
         {
-            List_ = new();
-            List_.Clear();
 
             // The card Guids are loaded into memory first, so the Contains below is applied
             // against this list of values.

@@ -69,8 +69,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal()
         {
-            List_ = new();
-            List_.Clear();
             List_ = Ods1Context.Drivers
                 .Where(x => x.IsDelete == false)
                 .Where(x => x.IsSend == false)

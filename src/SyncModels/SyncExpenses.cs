@@ -71,8 +71,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal()
         {
-            AccList = new();
-            AccList.Clear();
             AccList = Ods1Context.Expenses
                 .Where(x => x.IsDelete == false)
                 .Where(x => x.IsSend == false)

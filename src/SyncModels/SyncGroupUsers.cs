@@ -69,8 +69,6 @@ namespace LanleLor.SyncModels
         /// </summary>
         private void loadeAccLocal()
         {
-            List_ = new();
-            List_.Clear();
             List_ = Ods1Context.GroupUsers
                 .Where(x => x.IsSend == false)
                 .OrderBy(x => x.Id)

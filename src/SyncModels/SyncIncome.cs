@@ -71,15 +71,11 @@ namespace LanleLor.SyncModels
         /// </summary>
         private async Task<int> loadeAccLocal()
         {
-            List_ = new();
-            List_.Clear();
-            var result = await Ods1Context.Incomes
+            List_ = await Ods1Context.Incomes
                 .Where(x => x.IsDelete == false)
                 .Where(x => x.IsSend == false)
                 .OrderBy(x => x.Id)
                 .ToListAsync();
-
-            List_ = result;
             return List_.Count;
         }
 

@@ -61,11 +61,8 @@ namespace LanleLor.SyncModels
         }
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<InvExpense>();
-            List_.Clear();
             // Ordering by Id uploads rows in their local creation order.
-            var List = await Ods1Context.InvExpenses.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.InvExpenses.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

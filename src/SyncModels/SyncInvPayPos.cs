@@ -59,10 +59,7 @@ namespace LanleLor.SyncModels
         }
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<InvPaypo>();
-            List_.Clear();
-            var List = await Ods1Context.InvPaypos.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.InvPaypos.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

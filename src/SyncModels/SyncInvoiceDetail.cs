@@ -59,11 +59,8 @@ namespace LanleLor.SyncModels
         }
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<InvoiceDetail>();
-            List_.Clear();
             // Lines are read in Id order, so they are uploaded in that order.
-            var List = await Ods1Context.InvoiceDetails.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.InvoiceDetails.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

@@ -58,11 +58,8 @@ namespace LanleLor.SyncModels
         }
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<Item>();
-            List_.Clear();
             // Items flagged IsDelete are never uploaded, even when IsSend is false.
-            var List = await Ods1Context.Items.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.Items.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

@@ -59,11 +59,8 @@ namespace LanleLor.SyncModels
         }
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<ItemsBatch>();
-            List_.Clear();
             // Deleted batches are excluded, so they never reach the server through this path.
-            var List = await Ods1Context.ItemsBatches.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.ItemsBatches.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

@@ -60,11 +60,8 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<ItemsCategory>();
-            List_.Clear();
             // Categories marked IsDelete are skipped regardless of their IsSend value.
-            var List = await Ods1Context.ItemsCategories.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.ItemsCategories.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

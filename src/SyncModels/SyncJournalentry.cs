@@ -60,11 +60,8 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<Journalentry>();
-            List_.Clear();
             // Deleted journal entries are excluded and never uploaded here.
-            var List = await Ods1Context.Journalentries.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
-            List_ = List;
+            List_ = await Ods1Context.Journalentries.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
         }
         async Task<int> UploadData()

@@ -62,8 +62,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<JournalentryDetail>();
-            List_.Clear();
             // Rows are loaded tracked by the local context, so setting IsSend on them later is
             // saved by the single SaveChangesAsync at the end.
             var biq = await Ods1Context.JournalentryDetails.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

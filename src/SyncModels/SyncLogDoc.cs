@@ -62,8 +62,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<LogDoc>();
-            List_.Clear();
             // These rows stay tracked by the local context so the IsSend changes made during
             // upload can be saved in one call.
             var biq = await Ods1Context.LogDocs.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -62,8 +62,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<Operation>();
-            List_.Clear();
             // Deleted operations are excluded, so they are never uploaded and keep IsSend false.
             var biq = await Ods1Context.Operations.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

@@ -61,8 +61,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<OperationDetail>();
-            List_.Clear();
             // Unlike operations, lines are loaded without an IsDelete filter.
             var biq = await Ods1Context.OperationDetails.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

@@ -60,8 +60,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<OperationType>();
-            List_.Clear();
             // Operation types are loaded without an IsDelete filter.
             var biq = await Ods1Context.OperationTypes.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

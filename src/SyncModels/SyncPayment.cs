@@ -60,8 +60,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<Payment>();
-            List_.Clear();
             // Deleted payments are skipped and keep IsSend false.
             var biq = await Ods1Context.Payments.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

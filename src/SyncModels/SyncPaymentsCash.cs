@@ -61,8 +61,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<PaymentsCash>();
-            List_.Clear();
             // Deleted cash payments are excluded and never uploaded.
             var biq = await Ods1Context.PaymentsCashes.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

@@ -61,8 +61,6 @@ namespace LanleLor.SyncModels
 
         async Task<int> loadeAccLocal()
         {
-            List_ = new List<PaymentsCashDetail>();
-            List_.Clear();
             // Lines are loaded without an IsDelete filter, unlike their parent cash payments.
             var biq = await Ods1Context.PaymentsCashDetails.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();
             List_ = biq;

@@ -45,8 +45,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<PaymentsDetail>();
-            List_.Clear();
             List_ = await Ods1Context
             .PaymentsDetails.Where(x => x.IsSend == false)
               .OrderBy(x => x.Id).ToListAsync();

@@ -45,8 +45,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Restaurantsection>();
-            List_.Clear();
             // Deleted sections are excluded, so a deletion made before upload never reaches the
             // central database.
             List_ = await Ods1Context

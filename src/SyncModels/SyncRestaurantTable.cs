@@ -44,8 +44,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<RestaurantTable>();
-            List_.Clear();
             // Only undeleted tables still flagged unsent are read, ordered by Id.
             List_ = await Ods1Context
             .RestaurantTables.Where(x => x.IsDelete == false && x.IsSend == false)

@@ -43,8 +43,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<SalesRep>();
-            List_.Clear();
             // Deleted reps are skipped and remain flagged unsent locally.
             List_ = await Ods1Context
             .SalesReps.Where(x => x.IsDelete == false && x.IsSend == false)

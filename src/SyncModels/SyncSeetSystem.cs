@@ -43,8 +43,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<SeetSystem>();
-            List_.Clear();
             // Unlike the other entities, there is no IsDelete filter; every unsent row is
             // uploaded.
             List_ = await Ods1Context

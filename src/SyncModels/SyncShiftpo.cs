@@ -45,8 +45,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Shiftpo>();
-            List_.Clear();
             // Only closed, undeleted shifts are uploaded, so an open shift waits until it is
             // closed.
             List_ = await Ods1Context

@@ -44,8 +44,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Store>();
-            List_.Clear();
             // Deleted stores are excluded, and their IsSend flag stays false.
             List_ = await Ods1Context
             .Stores.Where(x => x.IsDelete == false && x.IsSend == false)

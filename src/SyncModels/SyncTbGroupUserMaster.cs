@@ -44,8 +44,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<TbGroupUserMaster>();
-            List_.Clear();
             // Reads every local row; there is no IsSend or IsDelete filter and no flag is set
             // afterwards.
             List_ = await Ods1Context

@@ -40,8 +40,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<TypePay>();
-            List_.Clear();
             List_ = await Ods1Context.TypePays.Where(x => x.IsDelete == false && x.IsSend== false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 

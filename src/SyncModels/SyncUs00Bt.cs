@@ -35,8 +35,6 @@ namespace LanleLor.SyncModels
         List<Us00Bt> List_;
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Us00Bt>();
-            List_.Clear();
             List_ = await Ods1Context.Us00Bts.Where(x =>  x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 

@@ -35,8 +35,6 @@ namespace LanleLor.SyncModels
         List<Us00Et> List_;
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Us00Et>();
-            List_.Clear();
             List_ = await Ods1Context.Us00Ets.Where(x =>  x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 

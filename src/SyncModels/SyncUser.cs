@@ -63,16 +63,12 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<User>();
-            List_.Clear();
             List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 
         }
         private async Task<int> loadeAccLocal2()
         {
-            List_ = new List<User>();
-            List_.Clear();
             // Filters on the inherited BranchId, not on branchGuid.
             List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false && x.BranchId == this.BranchId).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;

@@ -40,8 +40,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<Vender>();
-            List_.Clear();
             List_ = await Ods1Context.Venders.Where(x => x.IsDelete == false && x.IsSend== false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 

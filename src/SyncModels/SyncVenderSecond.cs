@@ -41,8 +41,6 @@ namespace LanleLor.SyncModels
         }
         private async Task<int> loadeAccLocal()
         {
-            List_ = new List<VenderSecond>();
-            List_.Clear();
             List_ = await Ods1Context.VenderSeconds.Where(x => x.IsDelete == false && x.IsSend== false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 
