@@ -45,12 +45,10 @@ namespace LanleLor
         /// </summary>
         public bool Equals<T>(T first, T second)
         {
-            var iT = new List<T> { first };
-            var sT = new List<T> { second };
             PropertyInfo[] properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
             foreach (PropertyInfo propertyInfo in properties)
             {
-                if (propertyInfo.Name != "IsSend" && !object.Equals(iT.Select(x => propertyInfo.GetValue(x)).FirstOrDefault(), sT.Select(x => propertyInfo.GetValue(x)).FirstOrDefault())) return false;
+                if (propertyInfo.Name != "IsSend" && !object.Equals(propertyInfo.GetValue(first), propertyInfo.GetValue(second))) return false;
             }
             return true;
         }
