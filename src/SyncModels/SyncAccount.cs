@@ -34,7 +34,7 @@ namespace LanleLor.SyncModels
             try
             {
                  Ods1Context = new Ods1Context(from);
-                 loadeAccLocal();
+                 LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -70,7 +70,7 @@ namespace LanleLor.SyncModels
             try
             {
                  Ods1Context = new Ods1Context(from);
-                loadeAccLocal2();
+                LoadLocal2();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -98,7 +98,7 @@ namespace LanleLor.SyncModels
         }
 
 
-        void loadeAccLocal2()
+        void LoadLocal2()
         {
             // Collects the card Guids linked to this branch. An empty list means no accounts are
             // selected.
@@ -108,7 +108,7 @@ namespace LanleLor.SyncModels
 
             countUp = AccList.Count;
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             // Only rows that are not deleted and not yet sent are selected. Ordering by Id uploads
             // them in creation order.

@@ -24,7 +24,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -50,7 +50,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             // Only banks that are not deleted and not yet sent are selected, ordered by Id.
             AccList = Ods1Context.Banks.Where(x => x.IsDelete == false && x.IsSend == false)

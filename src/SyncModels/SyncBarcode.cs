@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -51,7 +51,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             // There is no delete filter here, so deleted barcodes are uploaded too.
             AccList = Ods1Context.Barcodes.Where(x => x.IsSend == false)

@@ -24,7 +24,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -50,7 +50,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             // No delete filter is applied, so every unsent branch is selected in Id order.
             AccList = Ods1Context.Branchs.Where(x => x.IsSend == false)

@@ -26,7 +26,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -62,7 +62,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal2();
+                LoadLocal2();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -89,7 +89,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        void loadeAccLocal2()
+        void LoadLocal2()
         {
             // This query has no OrderBy, so the upload order follows whatever order the database
             // returns.
@@ -97,7 +97,7 @@ namespace LanleLor.SyncModels
 
             countUp = BranchWithCardList.Count;
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
            
             // All unsent links from every branch are selected, in Id order.

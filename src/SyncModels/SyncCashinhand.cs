@@ -23,7 +23,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -49,7 +49,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             // Deleted cash boxes are left out, and the rest are ordered by Id.
             List_ = Ods1Context.Cashinhands.Where(x => x.IsDelete == false && x.IsSend == false)

@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             {
                 // The local context is created inside the loader here, not in StartSync, so the
                 // loader must run before UploadData.
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -51,7 +51,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        void loadeAccLocal()
+        void LoadLocal()
         {
             Ods1Context = new Ods1Context(from);
             // Isdelete is compared with 0, not false, so its type differs from the flag on other

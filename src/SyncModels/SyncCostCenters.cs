@@ -34,7 +34,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
 
 
                 // With an empty list, the upload step and both database writes are skipped
@@ -72,7 +72,7 @@ namespace LanleLor.SyncModels
         /// Only rows with IsDelete false and IsSend false are picked, ordered by Id, so they are
         /// offered to the server in insertion order.
         /// </summary>
-        private void loadeAccLocal()
+        private void LoadLocal()
         {
             List_ = Ods1Context.CostCenters
                 .Where(x => x.IsDelete == false)

@@ -33,7 +33,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context();
-                loadeAccLocal();
+                LoadLocal();
 
 
                 if (countUp == 0)
@@ -72,7 +72,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal2();
+                LoadLocal2();
 
 
                 if (countUp == 0)
@@ -104,7 +104,7 @@ namespace LanleLor.SyncModels
         /// <summary>
         /// Selects undeleted customers whose IsSend is false, ordered by Id.
         /// </summary>
-        private void loadeAccLocal()
+        private void LoadLocal()
         {
             List_ = Ods1Context.Customers
                 .Where(x => x.IsDelete == false)
@@ -118,7 +118,7 @@ namespace LanleLor.SyncModels
         /// Selection is driven by unsent BranchWithCards rows of branchGuid, not by the customer's
         /// own IsSend flag.
         /// </summary>
-        private void loadeAccLocal2()
+        private void LoadLocal2()
         {
 
             // The card Guids are loaded into memory first, so the Contains below is applied

@@ -34,7 +34,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
 
 
                 if (countUp == 0)
@@ -67,7 +67,7 @@ namespace LanleLor.SyncModels
         /// <summary>
         /// Picks drivers with IsDelete false and IsSend false, ordered by Id.
         /// </summary>
-        private void loadeAccLocal()
+        private void LoadLocal()
         {
             List_ = Ods1Context.Drivers
                 .Where(x => x.IsDelete == false)

@@ -38,7 +38,7 @@ namespace LanleLor.SyncModels
             {
                 Ods1Context = new Ods1Context(from);
 
-                loadeAccLocal();
+                LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -69,7 +69,7 @@ namespace LanleLor.SyncModels
         /// Rows with IsDelete false and IsSend false are taken, ordered by Id. countUp is their
         /// number.
         /// </summary>
-        private void loadeAccLocal()
+        private void LoadLocal()
         {
             AccList = Ods1Context.Expenses
                 .Where(x => x.IsDelete == false)

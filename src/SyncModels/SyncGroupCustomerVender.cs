@@ -33,7 +33,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
 
 
                 if (countUp == 0)
@@ -69,7 +69,7 @@ namespace LanleLor.SyncModels
         /// <summary>
         /// Loads asynchronously and returns the count, which the caller stores in countUp.
         /// </summary>
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.GroupCustomerVenders
                 .Where(x => x.IsDelete == false)

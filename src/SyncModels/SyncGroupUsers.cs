@@ -34,7 +34,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                loadeAccLocal();
+                LoadLocal();
 
 
                 if (countUp == 0)
@@ -67,7 +67,7 @@ namespace LanleLor.SyncModels
         /// <summary>
         /// Every group with IsSend false is taken, including deleted ones, ordered by Id.
         /// </summary>
-        private void loadeAccLocal()
+        private void LoadLocal()
         {
             List_ = Ods1Context.GroupUsers
                 .Where(x => x.IsSend == false)

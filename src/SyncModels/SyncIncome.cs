@@ -33,7 +33,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
 
 
                 if (countUp == 0)
@@ -69,7 +69,7 @@ namespace LanleLor.SyncModels
         /// Rows with IsDelete false and IsSend false, ordered by Id. The count is returned for
         /// countUp.
         /// </summary>
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.Incomes
                 .Where(x => x.IsDelete == false)

@@ -26,7 +26,7 @@ namespace LanleLor.SyncModels
             {
                 // The local context is created per call because UploadData disposes it after
                 // saving the sent flags.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // With nothing pending, the run still counts as successful and the server is
@@ -59,7 +59,7 @@ namespace LanleLor.SyncModels
             }
 
         }
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Ordering by Id uploads rows in their local creation order.
             List_ = await Ods1Context.InvExpenses.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // An empty pending list returns success without touching the server.
@@ -57,7 +57,7 @@ namespace LanleLor.SyncModels
             }
 
         }
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.InvPaypos.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;

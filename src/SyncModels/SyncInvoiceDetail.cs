@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // No pending lines is treated as success without opening the server.
@@ -57,7 +57,7 @@ namespace LanleLor.SyncModels
             }
 
         }
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Lines are read in Id order, so they are uploaded in that order.
             List_ = await Ods1Context.InvoiceDetails.Where(x => x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

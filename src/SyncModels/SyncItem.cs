@@ -24,7 +24,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // No pending items counts as success, and the server is skipped.
@@ -56,7 +56,7 @@ namespace LanleLor.SyncModels
             }
 
         }
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Items flagged IsDelete are never uploaded, even when IsSend is false.
             List_ = await Ods1Context.Items.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

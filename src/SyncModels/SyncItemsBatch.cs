@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // With no pending batches the run succeeds without contacting the server.
@@ -57,7 +57,7 @@ namespace LanleLor.SyncModels
             }
 
         }
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Deleted batches are excluded, so they never reach the server through this path.
             List_ = await Ods1Context.ItemsBatches.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // No pending categories means success with no server access.
@@ -58,7 +58,7 @@ namespace LanleLor.SyncModels
 
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Categories marked IsDelete are skipped regardless of their IsSend value.
             List_ = await Ods1Context.ItemsCategories.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

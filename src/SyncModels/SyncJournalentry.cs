@@ -25,7 +25,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     // An empty pending list returns success, and the server is not opened.
@@ -58,7 +58,7 @@ namespace LanleLor.SyncModels
 
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Deleted journal entries are excluded and never uploaded here.
             List_ = await Ods1Context.Journalentries.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();

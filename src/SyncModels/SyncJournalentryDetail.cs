@@ -32,7 +32,7 @@ namespace LanleLor.SyncModels
             {
                 // countUp is the number of pending rows; countSuc counts rows uploaded or already
                 // matching remotely, so the status reads like "uploaded 3 of 5".
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -60,7 +60,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Rows are loaded tracked by the local context, so setting IsSend on them later is
             // saved by the single SaveChangesAsync at the end.

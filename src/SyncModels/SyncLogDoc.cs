@@ -32,7 +32,7 @@ namespace LanleLor.SyncModels
             {
                 // countUp holds the pending count; the "uploaded X of Y" status is built from it
                 // and countSuc.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -60,7 +60,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // These rows stay tracked by the local context so the IsSend changes made during
             // upload can be saved in one call.

@@ -32,7 +32,7 @@ namespace LanleLor.SyncModels
             {
                 // Pending count used for the status text and the early return when nothing is
                 // pending.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -60,7 +60,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Deleted operations are excluded, so they are never uploaded and keep IsSend false.
             var biq = await Ods1Context.Operations.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -31,7 +31,7 @@ namespace LanleLor.SyncModels
             try
             {
                 // Zero pending lines returns true with the "nothing to sync" status.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -59,7 +59,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Unlike operations, lines are loaded without an IsDelete filter.
             var biq = await Ods1Context.OperationDetails.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -30,7 +30,7 @@ namespace LanleLor.SyncModels
             try
             {
                 // The pending count feeds the "uploaded X of Y" status.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -58,7 +58,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Operation types are loaded without an IsDelete filter.
             var biq = await Ods1Context.OperationTypes.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -30,7 +30,7 @@ namespace LanleLor.SyncModels
             try
             {
                 // countUp and countSuc together form the status text and the return value.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -58,7 +58,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Deleted payments are skipped and keep IsSend false.
             var biq = await Ods1Context.Payments.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

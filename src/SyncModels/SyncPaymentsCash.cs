@@ -31,7 +31,7 @@ namespace LanleLor.SyncModels
             {
                 // The pending count is used for the "nothing to sync" early return and the status
                 // text.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -59,7 +59,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Deleted cash payments are excluded and never uploaded.
             var biq = await Ods1Context.PaymentsCashes.Where(x => x.IsDelete==false && x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -31,7 +31,7 @@ namespace LanleLor.SyncModels
             {
                 // countUp counts pending lines; with none, the method returns true with the
                 // "nothing to sync" status.
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0)
                 {
                     stutus = "لا يوجد سجل للمزامنة";
@@ -59,7 +59,7 @@ namespace LanleLor.SyncModels
             }
         }
 
-        async Task<int> loadeAccLocal()
+        async Task<int> LoadLocal()
         {
             // Lines are loaded without an IsDelete filter, unlike their parent cash payments.
             var biq = await Ods1Context.PaymentsCashDetails.Where(x => x.IsSend==false ).OrderBy(x => x.Id).ToListAsync();

@@ -27,7 +27,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 if (await UploadData() > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 else { stutus = $" تم رفع {countSuc} من {countUp}"; return false; }
@@ -41,7 +41,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             // Deleted reps are skipped and remain flagged unsent locally.
             List_ = await Ods1Context

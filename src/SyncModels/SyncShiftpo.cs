@@ -29,7 +29,7 @@ namespace LanleLor.SyncModels
             try
             {
                 Ods1Context = new Ods1Context(from);
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 if (await UploadData() > 0) { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
                 else { stutus = $" تم رفع {countSuc} من {countUp}"; return false; }
@@ -43,7 +43,7 @@ namespace LanleLor.SyncModels
                 Ods1Context.Dispose();
             }
         }
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             // Only closed, undeleted shifts are uploaded, so an open shift waits until it is
             // closed.

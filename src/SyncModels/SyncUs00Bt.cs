@@ -20,7 +20,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 if (await UploadData() > 0)
                 { stutus = $" تم رفع {countSuc} من {countUp}"; return true; }
@@ -33,7 +33,7 @@ namespace LanleLor.SyncModels
         Ods1Context Ods1Context;
         Ods1ContextS Ods1ContextTo;
         List<Us00Bt> List_;
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.Us00Bts.Where(x =>  x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;

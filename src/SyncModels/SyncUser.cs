@@ -27,7 +27,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 
                 if (await UploadData() > 0)
@@ -48,7 +48,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal2();
+                countUp = await LoadLocal2();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 
                 // Both entry points fill the same List_ and share UploadData, so the list loaded
@@ -61,13 +61,13 @@ namespace LanleLor.SyncModels
             catch { throw; }
             finally { Ods1Context.Dispose(); }
         }
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
 
         }
-        private async Task<int> loadeAccLocal2()
+        private async Task<int> LoadLocal2()
         {
             // Filters on the inherited BranchId, not on branchGuid.
             List_ = await Ods1Context.Users.Where(x => x.IsDelete == false && x.IsSend == false && x.BranchId == this.BranchId).OrderBy(x => x.Id).ToListAsync();

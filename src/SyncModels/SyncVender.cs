@@ -27,7 +27,7 @@ namespace LanleLor.SyncModels
             Ods1Context = new Ods1Context(from);
             try
             {
-                countUp = await loadeAccLocal();
+                countUp = await LoadLocal();
                 if (countUp == 0) { stutus = "لا يوجد سجل للمزامنة"; return true; }
                 
                 if (await UploadData() > 0)
@@ -38,7 +38,7 @@ namespace LanleLor.SyncModels
             catch { throw; }
             finally { Ods1Context.Dispose(); }
         }
-        private async Task<int> loadeAccLocal()
+        private async Task<int> LoadLocal()
         {
             List_ = await Ods1Context.Venders.Where(x => x.IsDelete == false && x.IsSend== false).OrderBy(x => x.Id).ToListAsync();
             return List_.Count;
